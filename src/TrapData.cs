@@ -53,7 +53,7 @@ namespace TASK
 			public Datetime datetime;
 
 			/// <summary>
-			/// 単位付きの文字列で読み出した値
+			/// 文字列で読み出した値（抵抗設定値などは単位付き）
 			/// </summary>
 			public string constID, workerID, barcode_type, manufacture, connecter_type, connecter_size, serial_code, sdr_code, connecter_material,
 				connecter_short_limit, va_control, connector_resist, connector_resist_margin, connector_resist_retio, connector_current_time,

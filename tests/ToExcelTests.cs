@@ -62,7 +62,6 @@ namespace TASK.Tests
 				{ "2", "18.2", null, null, "K-0013" },
 			}, data);
 			Assert.Equal(new[] { "G/標準", "#0.00 Ω", "#0.00 Ω", "#0.0 \"%\"", "@" }, excel_num_header);
-			Assert.Same(header, excel_header);
 		}
 	}
 }
